@@ -7,7 +7,7 @@ public class ArenaCutsceneManager : MonoBehaviour
 	public GameObject canvasLoading;
 	
 	//Private
-	private bool alReadyEnded;
+	private bool alreadyEnded;
 	private bool OnRoundEndCinematic;
 
 	private void OnEnable ()
@@ -16,7 +16,7 @@ public class ArenaCutsceneManager : MonoBehaviour
 		UFE.OnRoundBegins += HandleOnRoundBegins;
 	}
 
-	private void HandleOnRoundBegins(int newInt)
+	private void HandleOnRoundBegins(int round)
 	{
 		// Only undo what HandleOnRoundEnds turned on.
 		if(OnRoundEndCinematic)
@@ -54,13 +54,13 @@ public class ArenaCutsceneManager : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// alReadyEnded makes this run only once; without it the fade and delayed call would
+		// alreadyEnded makes this run only once; without it the fade and delayed call would
 		// restart every frame while the config flag stays set.
-		if (UFE.config.cinematicEnvirontmentEnded && alReadyEnded == false) {
+		if (UFE.config.cinematicEnvirontmentEnded && alreadyEnded == false) {
 			CameraFade.StartAlphaFade (Color.black, false, 2f);
 			// The second fade starts two seconds later, once the first 2-second fade has run.
 			UFE.DelayLocalAction (NonaktifKamera, 2);
-			alReadyEnded = true;
+			alreadyEnded = true;
 			CutsceneCamera.SetActive(false);
 			canvasLoading.SetActive(false);
 		}
