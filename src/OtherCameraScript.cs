@@ -16,9 +16,7 @@ public class OtherCameraScript : MonoBehaviour
 	{
 		if(p1Pos!=null && p2Pos!=null)
 		{
-		Vector3 positionsumflat;
-		positionsumflat = new Vector3 ();
-		positionsumflat = (p1Pos.position + p2Pos.position) / 2 + positionOffsett;
+		Vector3 positionsumflat = (p1Pos.position + p2Pos.position) / 2 + positionOffsett;
 		// Raise the camera by half the fighters' height gap, e.g. y 0 and 4 adds 2.
 		positionsumflat.y += Mathf.Abs (p1Pos.position.y - p2Pos.position.y) / 2;
 		// Keeps the camera 8 units inside each stage boundary.
