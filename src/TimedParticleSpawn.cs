@@ -22,9 +22,9 @@ public class TimedParticleSpawn : MonoBehaviour
 
 	void SpawnParticle()
 	{
-		var temp = Instantiate (particlePrefab, particleParent.position, Quaternion.identity) as GameObject;
+		var particle = Instantiate (particlePrefab, particleParent.position, Quaternion.identity);
 		// true keeps the world position the particle was spawned at.
-		temp.transform.SetParent (particleParent,true);
+		particle.transform.SetParent (particleParent,true);
 	}
 
 }
